@@ -5,6 +5,10 @@ namespace GetAmazonOrder
     /// </summary>
     class COrderItemInf
     {
+        #region 定数
+        public const int HEAD_ROW_POS = 1;          // 見出し行位置 (3行、ITEM_START_ROW の直前まで)
+        #endregion
+
         #region プロパティ
         public bool IsCreateHead { get; set; }
 

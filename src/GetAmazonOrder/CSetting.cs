@@ -175,6 +175,7 @@ namespace GetAmazonOrder
         {
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<XMLObject>));
 
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingFilePath));
             // Replaces the whole file (append is false) and writes UTF-8 without a BOM.
             StreamWriter fileStream = new StreamWriter(SettingFilePath,
                 false, new UTF8Encoding(false));
