@@ -599,7 +599,7 @@ namespace GetAmazonOrder
 
 
                             pSheet.Cells[3, keepColPos].Value = "内訳";
-                            pSheet.Cells[2, keepColPos, 4, keepColPos++].Merge = true;
+                            pSheet.Cells[3, keepColPos, 4, keepColPos++].Merge = true;
 
 
 

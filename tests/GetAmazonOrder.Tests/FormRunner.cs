@@ -41,10 +41,26 @@ namespace GetAmazonOrder.Tests
                     }
                 }
             };
-            pForm.Shown += (s, e) => pOnShown(pForm);
+            Exception tFailure = null;
+            pForm.Shown += (s, e) =>
+            {
+                try
+                {
+                    pOnShown(pForm);
+                }
+                catch (Exception tException)
+                {
+                    tFailure = tException;
+                    pForm.Close();
+                }
+            };
             tTimer.Start();
             Application.Run(pForm);
             tTimer.Dispose();
+            if (tFailure != null)
+            {
+                throw new Exception("The form's action failed", tFailure);
+            }
             return tMessages;
         }
 

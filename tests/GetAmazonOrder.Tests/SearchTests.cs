@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using OfficeOpenXml;
+using Xunit;
+
+namespace GetAmazonOrder.Tests
+{
+    /// <summary>
+    /// 検索 through MainForm against the stand-in; every search stays within five counted requests,
+    /// after which the program waits a minute per request.
+    /// </summary>
+    public class SearchTests : IClassFixture<StandIn>, IDisposable
+    {
+        private readonly string _CFolder = Path.Combine(Path.GetTempPath(), "gao-" + Guid.NewGuid().ToString("N"));
+
+        public SearchTests(StandIn pStandIn)
+        {
+            Directory.CreateDirectory(_CFolder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_CFolder, true);
+            File.Delete(FormRunner.SettingsPath);
+        }
+
+        private List<string> Search(string pSellerId, string pAccessKey, string pSecretKey, Action<MainForm> pSetUp = null)
+        {
+            File.Delete(FormRunner.SettingsPath);
+            return FormRunner.Run(new MainForm(), f =>
+            {
+                f.txtSellerId.Text = pSellerId;
+                f.txtAccessKeyId.Text = pAccessKey;
+                f.txtSecretKey.Text = pSecretKey;
+                f.dtpCreatedAfter.Checked = true;
+                f.dtpCreatedAfter.Value = new DateTime(2020, 1, 1);
+                f.txtSaveForlder.Text = _CFolder;
+                pSetUp?.Invoke(f);
+                FormRunner.Click(f, "btnSearch");
+                FormRunner.Click(f, "btnEnd");
+            });
+        }
+
+        private ExcelPackage Workbook()
+        {
+            return new ExcelPackage(new FileInfo(Directory.GetFiles(_CFolder, "AWS_ORDER_*.xlsx").Single()));
+        }
+
+        [Fact]
+        public void SearchWritesEveryPageOfOrdersAndItemsWithLinks()
+        {
+            var tMessages = Search("A1SEARCH", "AKIASEARCH", "search/secret+key");
+
+            Assert.Equal(new[] { "エクセルファイルの作成が終了しました (オーダー数[4])" }, tMessages);
+            using (ExcelPackage tPackage = Workbook())
+            {
+                var tSheets = tPackage.Workbook.Worksheets;
+                Assert.Equal(new[] { "オーダー情報", "250-0000001-0000001", "250-0000002-0000002" }, tSheets.Select(s => s.Name));
+                var tOrders = tSheets["オーダー情報"];
+                Assert.Equal("Amazon定義注文ID", tOrders.Cells[1, 1].Text);
+                Assert.Equal(new[] { "250-0000001-0000001", "250-0000002-0000002", "250-0000003-0000003", "250-0000004-0000004", "" },
+                    Enumerable.Range(5, 5).Select(r => tOrders.Cells[r, 1].Text));
+                var tItems = tSheets["250-0000001-0000001"];
+                Assert.Equal(new[] { "ASIN", "B0000000A1", "B0000000A2", "B0000000A3", "" },
+                    new[] { 1, 4, 5, 6, 7 }.Select(r => tItems.Cells[r, 1].Text));
+                Assert.Equal("#'250-0000002-0000002'!A1", tOrders.Cells[6, 1].Hyperlink.OriginalString);
+                Assert.Equal("#'オーダー情報'!A6", tSheets["250-0000002-0000002"].Cells[1, 1].Hyperlink.OriginalString);
+            }
+        }
+
+        [Fact]
+        public void ServiceErrorEndsTheSearchWithoutAWorkbook()
+        {
+            var tMessages = Search("A1SEARCH", "AKIASEARCH", "wrong secret");
+
+            Assert.Empty(tMessages);
+            Assert.Empty(Directory.GetFiles(_CFolder));
+        }
+    }
+}
