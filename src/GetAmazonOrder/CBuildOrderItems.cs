@@ -450,7 +450,7 @@ namespace GetAmazonOrder
                     {
                         // Columns for IDs already present in the header are stepped over. Only the
                         // extra ones get a new column.
-                        if (i <= pOrderItemInf.Nums_PromotionIds)
+                        if (i < pOrderItemInf.Nums_PromotionIds)
                         {
                             tColPos++;
                             continue;
@@ -461,7 +461,8 @@ namespace GetAmazonOrder
                         pSheet.Cells[COrderItemInf.HEAD_ROW_POS + 1, tColPos].Value = (i + 1).ToString();
                         pSheet.Cells[COrderItemInf.HEAD_ROW_POS + 1, tColPos, COrderItemInf.HEAD_ROW_POS + 2, tColPos++].Merge = true;
                     }
-                    pSheet.Cells[COrderItemInf.HEAD_ROW_POS, tColPos].Value = "プロモーション";
+                    pOrderItemInf.Nums_PromotionIds = pOrderItem.PromotionIds.Count;
+                    pSheet.Cells[COrderItemInf.HEAD_ROW_POS, tStartColPos].Value = "プロモーション";
                     pSheet.Cells[COrderItemInf.HEAD_ROW_POS, tStartColPos, COrderItemInf.HEAD_ROW_POS, tColPos - 1].Merge = true;
                 }
             }

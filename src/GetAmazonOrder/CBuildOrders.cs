@@ -310,13 +310,13 @@ namespace GetAmazonOrder
             //フルフィルメントチャネル
             List<String> fulfillmentChannelList = new List<String>();
             // int.Parse throws FormatException on a non-numeric value; the exception escapes to
-            // Build's catch. Values other than 1 or 2 leave the list empty, so no channel filter
-            // is applied.
+            // Build's catch. The number is the radio button's place in gbFulfillmentChannel: 0
+            // MFN, 1 AFN; 2 (すべて) leaves the list empty, so no channel filter is applied.
             if (int.Parse(pSearchCondition.FulfillmentChannel) == 1)  // AMZ
             {
                 fulfillmentChannelList.Add("AFN");
             }
-            if (int.Parse(pSearchCondition.FulfillmentChannel) == 2)  //　CHA
+            if (int.Parse(pSearchCondition.FulfillmentChannel) == 0)  //　CHA
             {
                 fulfillmentChannelList.Add("MFN");
             }
@@ -324,8 +324,9 @@ namespace GetAmazonOrder
 
             //支払方法(listで渡す)
             List<String> paymentMethodList = new List<String>();
-            // Values other than 1–3 leave the list empty, so no payment filter is applied.
-            if (int.Parse(pSearchCondition.PaymentMethod) == 1)  //代引き
+            // The number is the radio button's place in gbPayment: 1 Other, 2 CVS, 3 COD; 0 (すべて)
+            // leaves the list empty, so no payment filter is applied.
+            if (int.Parse(pSearchCondition.PaymentMethod) == 3)  //代引き
             {
                 paymentMethodList.Add("COD");
             }
@@ -333,7 +334,7 @@ namespace GetAmazonOrder
             {
                 paymentMethodList.Add("CVS");
             }
-            if (int.Parse(pSearchCondition.PaymentMethod) == 3)  //その他
+            if (int.Parse(pSearchCondition.PaymentMethod) == 1)  //その他
             {
                 paymentMethodList.Add("Other");
             }
@@ -571,10 +572,8 @@ namespace GetAmazonOrder
 
                     for (int i = 0; i < pOrder.PaymentExecutionDetail.Count; i++)
                     {
-                        // Uses <=, so one more existing group is stepped over than Nums_* counts.
-                        // The insert position therefore depends on this offset matching the
-                        // layout.
-                        if (i <= pOrderInf.Nums_PaymentExecutionDetail)
+                        // The Nums_* groups already in the header are stepped over.
+                        if (i < pOrderInf.Nums_PaymentExecutionDetail)
                         {
                             keepColPos = keepColPos + 3;
                         }
@@ -643,7 +642,7 @@ namespace GetAmazonOrder
 
                     for (int i = 0; i < pOrder.PaymentMethodDetails.Count; i++)
                     {
-                        if (i <= pOrderInf.Nums_PaymentMethodDetails)
+                        if (i < pOrderInf.Nums_PaymentMethodDetails)
                         {
                             keepColPos++;
                         }

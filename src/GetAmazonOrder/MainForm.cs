@@ -231,7 +231,7 @@ namespace GetAmazonOrder
 				cbOrderStatusUnshipped.Focus();
 				return;
 			}
-			if (cbOrderStatusInvoiceUnconfirmed.CheckState == CheckState.Checked && cmbMarketplaceId.SelectedIndex == APP_CONST.MARKETPLACE_ID_CHINA)
+			if (cbOrderStatusInvoiceUnconfirmed.CheckState == CheckState.Checked && cmbMarketplaceId.SelectedIndex != APP_CONST.MARKETPLACE_ID_CHINA)
 			{
 				MessageBox.Show("｢全注文発送｣は中国でのみ有効です", "検索", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				cbOrderStatusInvoiceUnconfirmed.Focus();

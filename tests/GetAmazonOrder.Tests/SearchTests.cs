@@ -78,5 +78,63 @@ namespace GetAmazonOrder.Tests
             Assert.Empty(tMessages);
             Assert.Empty(Directory.GetFiles(_CFolder));
         }
+            [Fact]
+        public void ChannelAndPaymentChoicesSendTheirOwnFilters()
+        {
+            var tMessages = Search("A1FILTER", "AKIAFILTER", "filter-secret", f =>
+            {
+                f.rbFulfillmentChannelMFN.Checked = true;
+                f.rbPaymentMethodCOD.Checked = true;
+            });
+
+            Assert.Equal(new[] { "エクセルファイルの作成が終了しました (オーダー数[1])" }, tMessages);
+            using (ExcelPackage tPackage = Workbook())
+            {
+                var tOrders = tPackage.Workbook.Worksheets["オーダー情報"];
+                Assert.Equal(new[] { "F1", "" }, new[] { tOrders.Cells[5, 1].Text, tOrders.Cells[6, 1].Text });
+            }
+        }
+
+        [Fact]
+        public void InvoiceUnconfirmedOutsideChinaStopsTheSearch()
+        {
+            var tMessages = Search("A1SEARCH", "AKIASEARCH", "search/secret+key", f => f.cbOrderStatusInvoiceUnconfirmed.Checked = true);
+
+            Assert.Equal(new[] { "｢全注文発送｣は中国でのみ有効です" }, tMessages);
+            Assert.Empty(Directory.GetFiles(_CFolder));
+        }
+
+        /// <summary>
+        /// The column under the first heading row 1 to 3 of the sheet names.
+        /// </summary>
+        private static int Column(ExcelWorksheet pSheet, int pRow, string pHeading)
+        {
+            return Enumerable.Range(1, pSheet.Dimension.End.Column).First(c => pSheet.Cells[pRow, c].Text == pHeading);
+        }
+
+        [Fact]
+        public void GrowingPaymentAndPromotionListsKeepLaterFieldsUnderTheirHeadings()
+        {
+            Search("A1COLUMNS", "AKIACOLUMNS", "columns-secret");
+
+            using (ExcelPackage tPackage = Workbook())
+            {
+                var tOrders = tPackage.Workbook.Worksheets["オーダー情報"];
+                int tSecond = Column(tOrders, 2, "情報2");
+                Assert.Equal(new[] { "JPY", "50", "PointsAccount" }, Enumerable.Range(tSecond, 3).Select(c => tOrders.Cells[6, c].Text));
+                int tMethod = Column(tOrders, 1, "支払方法");
+                Assert.Equal(new[] { "COD", "Other" }, new[] { tOrders.Cells[5, tMethod].Text, tOrders.Cells[6, tMethod].Text });
+                Assert.Equal("GiftCard", tOrders.Cells[6, Column(tOrders, 2, "リスト2")].Text);
+                int tMarketplace = Column(tOrders, 1, "匿名ID");
+                Assert.Equal(new[] { "A1VC38T7YXB528", "A1VC38T7YXB528" }, new[] { tOrders.Cells[5, tMarketplace].Text, tOrders.Cells[6, tMarketplace].Text });
+
+                var tItems = tPackage.Workbook.Worksheets["P1"];
+                int tPromotion = Column(tItems, 1, "プロモーション");
+                Assert.Equal(new[] { "1", "2" }, new[] { tItems.Cells[2, tPromotion].Text, tItems.Cells[2, tPromotion + 1].Text });
+                Assert.Equal(new[] { "Y-1", "Y-2" }, new[] { tItems.Cells[5, tPromotion].Text, tItems.Cells[5, tPromotion + 1].Text });
+                int tFee = Column(tItems, 1, "手数料(代金引換決済)");
+                Assert.Equal(new[] { "300", "400" }, new[] { tItems.Cells[4, tFee + 1].Text, tItems.Cells[5, tFee + 1].Text });
+            }
+        }
     }
 }
