@@ -20,9 +20,16 @@ namespace GetAmazonOrder.Tests
         public static List<string> Run(MainForm pForm, Action<MainForm> pOnShown, Action<Form> pOnDialog = null)
         {
             List<string> tMessages = new List<string>();
+            Exception tFailure = null;
+            DateTime tDeadline = DateTime.Now.AddMinutes(1);
             Timer tTimer = new Timer { Interval = 100 };
             tTimer.Tick += (s, e) =>
             {
+                if (DateTime.Now > tDeadline && tFailure == null)
+                {
+                    tFailure = new TimeoutException("The form was still open after a minute");
+                    pForm.Close();
+                }
                 foreach (Form tOpen in new ArrayList(Application.OpenForms))
                 {
                     if (tOpen == pForm)
@@ -41,7 +48,6 @@ namespace GetAmazonOrder.Tests
                     }
                 }
             };
-            Exception tFailure = null;
             pForm.Shown += (s, e) =>
             {
                 try
