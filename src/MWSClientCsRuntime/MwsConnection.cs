@@ -9,9 +9,9 @@ namespace MWSClientCsRuntime
     {
         public String ServiceURL { get; set; }
 
-        public String AwsAccessKeyId { get; private set; }
+        public String AccessKey { get; private set; }
 
-        public String AwsSecretKeyId { get; private set; }
+        public String SecretKey { get; private set; }
 
         public String ApplicationName { get; private set; }
 
@@ -22,8 +22,8 @@ namespace MWSClientCsRuntime
         public MwsConnection(String serviceURL, String accessKey, String secretKey, String applicationName, String applicationVersion, String serviceVersion)
         {
             ServiceURL = serviceURL;
-            AwsAccessKeyId = accessKey;
-            AwsSecretKeyId = secretKey;
+            AccessKey = accessKey;
+            SecretKey = secretKey;
             ApplicationName = applicationName;
             ApplicationVersion = applicationVersion;
             ServiceVersion = serviceVersion;
