@@ -104,6 +104,45 @@ namespace GetAmazonOrder.Tests
             Assert.Empty(Directory.GetFiles(_CFolder));
         }
 
+        [Fact]
+        public void FormChecksStopTheSearchWithTheirMessage()
+        {
+            var tCases = new (Action<MainForm> Setup, string Message)[]
+            {
+                (f => f.txtSellerId.Text = "", "出品者IDが入力されていません"),
+                (f => f.dtpCreatedAfter.Checked = false, "更新された期間(FROM)を指定しない時は、作成された期間(FROM)は必須です"),
+                (f => f.dtpLastUpdatedAfter.Checked = true, "作成された期間(FROM)と更新された期間(FROM)は同時には指定できません"),
+                (f => f.cbOrderStatusPartiallyShipped.Checked = true, "｢一部発送｣と｢発送済み｣は一緒に指定してください"),
+                (f => { f.cmbMarketplaceId.SelectedIndex = APP_CONST.MARKETPLACE_ID_USA; f.rbPaymentMethodCOD.Checked = true; }, "｢決済方法｣は日本でのみ指定可能です"),
+            };
+
+            foreach (var tCase in tCases)
+            {
+                Assert.Equal(new[] { tCase.Message }, Search("A1SEARCH", "AKIASEARCH", "search/secret+key", tCase.Setup));
+            }
+            Assert.Empty(Directory.GetFiles(_CFolder));
+        }
+
+        [Fact]
+        public void SearchInAnotherMarketplaceSendsItsIdAndTheSiteTime()
+        {
+            // 19:30 in Tokyo is 04:30 the same day in Central America Standard Time (UTC-6), before
+            // the USA order's 10:00; Tokyo's own 19:30 would be after it.
+            var tMessages = Search("A1SEARCH", "AKIASEARCH", "search/secret+key", f =>
+            {
+                f.cmbMarketplaceId.SelectedIndex = APP_CONST.MARKETPLACE_ID_USA;
+                f.dtpCreatedAfter.Value = new DateTime(2021, 3, 5);
+                f.dtpCreatedAfterTime.Checked = true;
+                f.dtpCreatedAfterTime.Value = new DateTime(2021, 3, 5, 19, 30, 0);
+            });
+
+            Assert.Equal(new[] { "エクセルファイルの作成が終了しました (オーダー数[1])" }, tMessages);
+            using (ExcelPackage tPackage = Workbook())
+            {
+                Assert.Equal("111-0000006-0000006", tPackage.Workbook.Worksheets["オーダー情報"].Cells[5, 1].Text);
+            }
+        }
+
         /// <summary>
         /// The column under the first heading row 1 to 3 of the sheet names.
         /// </summary>

@@ -73,7 +73,7 @@ namespace GetAmazonOrder.Tests
         [Fact]
         public void EscapeClosesTheWindow()
         {
-            FormRunner.Run(new MainForm(), f => Process.Start("xdotool", "search --name \"^Get Amazon Order$\" windowfocus --sync key Escape"));
+            FormRunner.Run(new MainForm(), f => Process.Start("xdotool", "windowfocus --sync " + f.Handle + " key Escape"));
 
             Assert.True(File.Exists(FormRunner.SettingsPath));
         }
