@@ -44,9 +44,9 @@ namespace MarketplaceWebServiceOrders.Model
     }
 
     /// <summary>
-    /// The next page of a ListOrderItems or ListOrderItemsByNextToken answer.
+    /// The next page of an earlier answer, named by the NextToken it gave.
     /// </summary>
-    public class ListOrderItemsByNextTokenRequest : AbstractMwsObject
+    public abstract class NextTokenRequest : AbstractMwsObject
     {
         public String SellerId { get; set; }
 
@@ -57,6 +57,13 @@ namespace MarketplaceWebServiceOrders.Model
             writer.Write("SellerId", SellerId);
             writer.Write("NextToken", NextToken);
         }
+    }
+
+    /// <summary>
+    /// The next page of a ListOrderItems or ListOrderItemsByNextToken answer.
+    /// </summary>
+    public class ListOrderItemsByNextTokenRequest : NextTokenRequest
+    {
     }
 
     /// <summary>
@@ -110,16 +117,7 @@ namespace MarketplaceWebServiceOrders.Model
     /// <summary>
     /// The next page of a ListOrders or ListOrdersByNextToken answer.
     /// </summary>
-    public class ListOrdersByNextTokenRequest : AbstractMwsObject
+    public class ListOrdersByNextTokenRequest : NextTokenRequest
     {
-        public String SellerId { get; set; }
-
-        public String NextToken { get; set; }
-
-        public override void WriteFragmentTo(IMwsWriter writer)
-        {
-            writer.Write("SellerId", SellerId);
-            writer.Write("NextToken", NextToken);
-        }
     }
 }
