@@ -7,7 +7,7 @@ namespace MWSClientCsRuntime
     /// </summary>
     public class MwsConnection
     {
-        public String ServiceURL { get; set; }
+        public String ServiceURL { get; private set; }
 
         public String AccessKey { get; private set; }
 
