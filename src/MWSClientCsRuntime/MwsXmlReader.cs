@@ -40,15 +40,7 @@ namespace MWSClientCsRuntime
 
         public List<T> ReadList<T>(String memberName)
         {
-            List<T> list = new List<T>();
-            foreach (XmlNode node in current.ChildNodes)
-            {
-                if (node is XmlElement && node.LocalName == memberName)
-                {
-                    list.Add(ReadElement<T>((XmlElement)node));
-                }
-            }
-            return list;
+            return ReadMembers<T>(current, memberName);
         }
 
         /// <summary>
@@ -57,20 +49,7 @@ namespace MWSClientCsRuntime
         public List<T> ReadList<T>(String name, String memberName)
         {
             XmlElement wrapper = current[name];
-            if (wrapper == null)
-            {
-                return new List<T>();
-            }
-            XmlElement parent = current;
-            current = wrapper;
-            try
-            {
-                return ReadList<T>(memberName);
-            }
-            finally
-            {
-                current = parent;
-            }
+            return wrapper == null ? new List<T>() : ReadMembers<T>(wrapper, memberName);
         }
 
         public List<XmlElement> ReadAny()
@@ -81,6 +60,19 @@ namespace MWSClientCsRuntime
                 if (node is XmlElement)
                 {
                     list.Add((XmlElement)node);
+                }
+            }
+            return list;
+        }
+
+        private List<T> ReadMembers<T>(XmlElement parent, String memberName)
+        {
+            List<T> list = new List<T>();
+            foreach (XmlNode node in parent.ChildNodes)
+            {
+                if (node is XmlElement && node.LocalName == memberName)
+                {
+                    list.Add(ReadElement<T>((XmlElement)node));
                 }
             }
             return list;
