@@ -1,7 +1,7 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -73,7 +73,14 @@ namespace GetAmazonOrder.Tests
         [Fact]
         public void EscapeClosesTheWindow()
         {
-            FormRunner.Run(new MainForm(), f => Process.Start("xdotool", "windowfocus --sync " + f.Handle + " key Escape"));
+            // The WM_CHAR that an Esc key gives, posted to the seller ID box: Mono makes it
+            // from an X key event only when its X input method opened, which under Xvfb it sometimes doesn't.
+            FormRunner.Run(new MainForm(), f =>
+            {
+                MethodInfo tPost = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethods(BindingFlags.NonPublic | BindingFlags.Static)
+                    .Single(m => m.Name == "PostMessage" && m.GetParameters().Length == 4);
+                tPost.Invoke(null, new object[] { f.txtSellerId.Handle, Enum.ToObject(tPost.GetParameters()[1].ParameterType, 0x102), (IntPtr)Keys.Escape, IntPtr.Zero });
+            });
 
             Assert.True(File.Exists(FormRunner.SettingsPath));
         }
