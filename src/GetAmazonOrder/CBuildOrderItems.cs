@@ -766,6 +766,7 @@ namespace GetAmazonOrder
                     pSheet.Cells[tRow, tColPos++].Value = pOrderItem.PromotionIds[i];
                 }
             }
+            tColPos += Math.Max(0, _COrderItemInf.Nums_PromotionIds - pOrderItem.PromotionIds.Count);
 
             //手数料(代金引換決済)
             if (pOrderItem.CODFee == null)

@@ -607,8 +607,7 @@ namespace GetAmazonOrder
                     }
 
                     // Remembers the widest count so far, so later orders with fewer entries insert
-                    // nothing; their data rows simply leave trailing columns empty and shift later
-                    // fields.
+                    // nothing; their data rows step over the groups they lack.
                     pOrderInf.Nums_PaymentExecutionDetail = pOrder.PaymentExecutionDetail.Count;
                     pSheet.Cells[1, firstColPos].Value = "支払方法情報";
                     pSheet.Cells[1, firstColPos, 1, keepColPos - 1].Merge = true;
@@ -1021,6 +1020,8 @@ namespace GetAmazonOrder
                     pSheet.Cells[r, c++].Value = pOrder.PaymentExecutionDetail[i].PaymentMethod;
                 }
             }
+            // The header's groups this order lacks are stepped over (3 columns each).
+            c = c + 3 * Math.Max(0, _COrderInf.Nums_PaymentExecutionDetail - pOrder.PaymentExecutionDetail.Count);
 
             //PaymentMethod
             pSheet.Cells[r, c++].Value = pOrder.PaymentMethod;
@@ -1036,6 +1037,7 @@ namespace GetAmazonOrder
                     pSheet.Cells[r, c++].Value = pOrder.PaymentMethodDetails[i];
                 }
             }
+            c = c + Math.Max(0, _COrderInf.Nums_PaymentMethodDetails - pOrder.PaymentMethodDetails.Count);
 
 
 
@@ -1169,7 +1171,7 @@ namespace GetAmazonOrder
 
 
             // c - 1 is this row's last written column, which can be left of MaxColPos for orders
-            // with fewer list entries.
+            // with fewer tax classifications.
             using (ExcelRange hcellRange = pSheet.Cells[r, c - 1])
             {
                 hcellRange.Style.Border.Right.Style = ExcelBorderStyle.Medium;

@@ -162,17 +162,17 @@ namespace GetAmazonOrder.Tests
                 int tSecond = Column(tOrders, 2, "情報2");
                 Assert.Equal(new[] { "JPY", "50", "PointsAccount" }, Enumerable.Range(tSecond, 3).Select(c => tOrders.Cells[6, c].Text));
                 int tMethod = Column(tOrders, 1, "支払方法");
-                Assert.Equal(new[] { "COD", "Other" }, new[] { tOrders.Cells[5, tMethod].Text, tOrders.Cells[6, tMethod].Text });
+                Assert.Equal(new[] { "COD", "Other", "CVS" }, new[] { 5, 6, 7 }.Select(r => tOrders.Cells[r, tMethod].Text));
                 Assert.Equal("GiftCard", tOrders.Cells[6, Column(tOrders, 2, "リスト2")].Text);
                 int tMarketplace = Column(tOrders, 1, "匿名ID");
-                Assert.Equal(new[] { "A1VC38T7YXB528", "A1VC38T7YXB528" }, new[] { tOrders.Cells[5, tMarketplace].Text, tOrders.Cells[6, tMarketplace].Text });
+                Assert.Equal(new[] { "A1VC38T7YXB528", "A1VC38T7YXB528", "A1VC38T7YXB528" }, new[] { 5, 6, 7 }.Select(r => tOrders.Cells[r, tMarketplace].Text));
 
                 var tItems = tPackage.Workbook.Worksheets["P1"];
                 int tPromotion = Column(tItems, 1, "プロモーション");
                 Assert.Equal(new[] { "1", "2" }, new[] { tItems.Cells[2, tPromotion].Text, tItems.Cells[2, tPromotion + 1].Text });
                 Assert.Equal(new[] { "Y-1", "Y-2" }, new[] { tItems.Cells[5, tPromotion].Text, tItems.Cells[5, tPromotion + 1].Text });
                 int tFee = Column(tItems, 1, "手数料(代金引換決済)");
-                Assert.Equal(new[] { "300", "400" }, new[] { tItems.Cells[4, tFee + 1].Text, tItems.Cells[5, tFee + 1].Text });
+                Assert.Equal(new[] { "300", "400", "500" }, new[] { 4, 5, 6 }.Select(r => tItems.Cells[r, tFee + 1].Text));
             }
         }
     }
