@@ -441,6 +441,11 @@ namespace GetAmazonOrder
             }
 
             // (プロモーション)
+            // An item that adds no IDs steps over the header's existing promotion columns.
+            if (pOrderItem.PromotionIds.Count <= pOrderItemInf.Nums_PromotionIds)
+            {
+                tColPos += pOrderItemInf.Nums_PromotionIds;
+            }
             if (pOrderItem.PromotionIds.Count > 0)
             {
                 if (pOrderItem.PromotionIds.Count > pOrderItemInf.Nums_PromotionIds)

@@ -560,6 +560,11 @@ namespace GetAmazonOrder
 
             // PaymentExecutionDetail and PaymentMethodDetails are read with .Count and never
             // null-checked, so the model must supply empty lists.
+            // An order that adds no groups steps over the header's existing ones, 3 columns each.
+            if (pOrder.PaymentExecutionDetail.Count <= pOrderInf.Nums_PaymentExecutionDetail)
+            {
+                keepColPos = keepColPos + 3 * pOrderInf.Nums_PaymentExecutionDetail;
+            }
             if (pOrderPaymentExecutionDetails.Count > 0)
             {
 
@@ -633,6 +638,11 @@ namespace GetAmazonOrder
             //PaymentMethodDetails
             List<String> pPaymentMethodDetails = pOrder.PaymentMethodDetails;
 
+            // An order that adds no method details steps over the header's existing columns.
+            if (pOrder.PaymentMethodDetails.Count <= pOrderInf.Nums_PaymentMethodDetails)
+            {
+                keepColPos = keepColPos + pOrderInf.Nums_PaymentMethodDetails;
+            }
             if (pPaymentMethodDetails.Count > 0)  //請求書発行処理時に入ってくる可能性があり、その際にエラーが発生する為、チェックを入れる
             {
                 if (pOrder.PaymentMethodDetails.Count > pOrderInf.Nums_PaymentMethodDetails)

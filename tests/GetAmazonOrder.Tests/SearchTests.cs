@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using OfficeOpenXml;
+using OfficeOpenXml.Style;
 using Xunit;
 
 namespace GetAmazonOrder.Tests
@@ -162,10 +163,12 @@ namespace GetAmazonOrder.Tests
                 int tSecond = Column(tOrders, 2, "情報2");
                 Assert.Equal(new[] { "JPY", "50", "PointsAccount" }, Enumerable.Range(tSecond, 3).Select(c => tOrders.Cells[6, c].Text));
                 int tMethod = Column(tOrders, 1, "支払方法");
-                Assert.Equal(new[] { "COD", "Other", "CVS" }, new[] { 5, 6, 7 }.Select(r => tOrders.Cells[r, tMethod].Text));
+                Assert.Equal(new[] { "COD", "Other", "CVS", "Other" }, new[] { 5, 6, 7, 8 }.Select(r => tOrders.Cells[r, tMethod].Text));
                 Assert.Equal("GiftCard", tOrders.Cells[6, Column(tOrders, 2, "リスト2")].Text);
+                int tList = Column(tOrders, 2, "リスト1");
+                Assert.Equal(new[] { "Standard", "GiftCard", "PointsAccount" }, Enumerable.Range(tList, 3).Select(c => tOrders.Cells[8, c].Text));
                 int tMarketplace = Column(tOrders, 1, "匿名ID");
-                Assert.Equal(new[] { "A1VC38T7YXB528", "A1VC38T7YXB528", "A1VC38T7YXB528" }, new[] { 5, 6, 7 }.Select(r => tOrders.Cells[r, tMarketplace].Text));
+                Assert.Equal(new[] { "A1VC38T7YXB528", "A1VC38T7YXB528", "A1VC38T7YXB528", "A1VC38T7YXB528" }, new[] { 5, 6, 7, 8 }.Select(r => tOrders.Cells[r, tMarketplace].Text));
 
                 var tItems = tPackage.Workbook.Worksheets["P1"];
                 int tPromotion = Column(tItems, 1, "プロモーション");
@@ -173,6 +176,7 @@ namespace GetAmazonOrder.Tests
                 Assert.Equal(new[] { "Y-1", "Y-2" }, new[] { tItems.Cells[5, tPromotion].Text, tItems.Cells[5, tPromotion + 1].Text });
                 int tFee = Column(tItems, 1, "手数料(代金引換決済)");
                 Assert.Equal(new[] { "300", "400", "500" }, new[] { 4, 5, 6 }.Select(r => tItems.Cells[r, tFee + 1].Text));
+                Assert.Equal(ExcelBorderStyle.Medium, tItems.Cells[7, Column(tItems, 1, "法人価格")].Style.Border.Top.Style);
             }
         }
     }
