@@ -723,16 +723,27 @@ namespace GetAmazonOrder
             //BuyerTaxInfo
             BuyerTaxInfo pOrderBuyerTaxInfo = pOrder.BuyerTaxInfo;
 
+            // An order that adds no tax classifications steps over the header's existing tax
+            // columns: the two fixed ones and 2 for each classification.
+            if (pOrderInf.Nums_TaxClassifications >= 0 && (pOrderBuyerTaxInfo == null || pOrderBuyerTaxInfo.TaxClassifications.Count <= pOrderInf.Nums_TaxClassifications))
+            {
+                keepColPos = keepColPos + 2 + 2 * pOrderInf.Nums_TaxClassifications;
+            }
             if (pOrderBuyerTaxInfo != null)
             {
                 // Tax headers are written only when this order raises the classification count.
-                // The first order with tax info also writes the two fixed columns; later ones
-                // rewrite them at the current position.
+                // The first order with tax info inserts the two fixed columns when later headings
+                // already stand there; later ones rewrite them at the current position.
                 if (pOrderBuyerTaxInfo.TaxClassifications.Count > pOrderInf.Nums_TaxClassifications)
                 {
                     tmpTax = true;
 
 
+
+                    if (pOrderInf.IsCreateHead && pOrderInf.Nums_TaxClassifications < 0)
+                    {
+                        pSheet.InsertColumn(keepColPos, 2);
+                    }
 
                     unitStartColPos = keepColPos;
 
@@ -752,15 +763,15 @@ namespace GetAmazonOrder
                     firstColPos = keepColPos;
                     for (int i = 0; i < pOrderBuyerTaxInfo.TaxClassifications.Count; i++)
                     {
-                        if (i <= pOrderInf.Nums_TaxClassifications)
+                        if (i < pOrderInf.Nums_TaxClassifications)
                         {
                             keepColPos = keepColPos + 2;
                         }
                         else
                         {
-                            // Inserts at firstColPos rather than keepColPos, unlike the payment
-                            // groups, so new pairs go before the existing classification columns.
-                            pSheet.InsertColumn(firstColPos, 2);
+                            // New pairs go after the existing classification columns, as the
+                            // payment groups do.
+                            pSheet.InsertColumn(keepColPos, 2);
 
 
                             unitEndColPos = keepColPos;
@@ -782,8 +793,12 @@ namespace GetAmazonOrder
 
                     pOrderInf.Nums_TaxClassifications = pOrderBuyerTaxInfo.TaxClassifications.Count;
 
-                    pSheet.Cells[2, firstColPos].Value = "税金分類リスト";
-                    pSheet.Cells[2, firstColPos, 2, keepColPos - 1].Merge = true;
+                    // Tax info without classifications has no list to head.
+                    if (pOrderBuyerTaxInfo.TaxClassifications.Count > 0)
+                    {
+                        pSheet.Cells[2, firstColPos].Value = "税金分類リスト";
+                        pSheet.Cells[2, firstColPos, 2, keepColPos - 1].Merge = true;
+                    }
 
 
                 }
@@ -1082,14 +1097,18 @@ namespace GetAmazonOrder
                 pSheet.Cells[r, c++].Value = pOrder.BuyerTaxInfo.CompanyLegalName;
                 pSheet.Cells[r, c++].Value = pOrder.BuyerTaxInfo.TaxingRegion;
 
-                // The column count varies with each order's classification count; this row's later
-                // fields line up with the header only when its count equals the widest seen at
-                // header time.
                 for (int i = 0; i < pOrder.BuyerTaxInfo.TaxClassifications.Count; i++)
                 {
                     pSheet.Cells[r, c++].Value = pOrder.BuyerTaxInfo.TaxClassifications[i].Name;
                     pSheet.Cells[r, c++].Value = pOrder.BuyerTaxInfo.TaxClassifications[i].Value;
                 }
+                // The header's classification pairs this order lacks are stepped over.
+                c = c + 2 * (_COrderInf.Nums_TaxClassifications - pOrder.BuyerTaxInfo.TaxClassifications.Count);
+            }
+            else if (_COrderInf.Nums_TaxClassifications >= 0)
+            {
+                // Without tax info the header's whole tax block is stepped over.
+                c = c + 2 + 2 * _COrderInf.Nums_TaxClassifications;
             }
 
 
@@ -1180,8 +1199,8 @@ namespace GetAmazonOrder
             }
 
 
-            // c - 1 is this row's last written column, which can be left of MaxColPos for orders
-            // with fewer tax classifications.
+            // c - 1 is this row's last written column, the header's last column when the row is
+            // written.
             using (ExcelRange hcellRange = pSheet.Cells[r, c - 1])
             {
                 hcellRange.Style.Border.Right.Style = ExcelBorderStyle.Medium;

@@ -153,7 +153,7 @@ namespace GetAmazonOrder.Tests
         }
 
         [Fact]
-        public void GrowingPaymentAndPromotionListsKeepLaterFieldsUnderTheirHeadings()
+        public void GrowingPaymentPromotionAndTaxListsKeepLaterFieldsUnderTheirHeadings()
         {
             Search("A1COLUMNS", "AKIACOLUMNS", "columns-secret");
 
@@ -169,6 +169,14 @@ namespace GetAmazonOrder.Tests
                 Assert.Equal(new[] { "Standard", "GiftCard", "PointsAccount" }, Enumerable.Range(tList, 3).Select(c => tOrders.Cells[8, c].Text));
                 int tMarketplace = Column(tOrders, 1, "匿名ID");
                 Assert.Equal(new[] { "A1VC38T7YXB528", "A1VC38T7YXB528", "A1VC38T7YXB528", "A1VC38T7YXB528" }, new[] { 5, 6, 7, 8 }.Select(r => tOrders.Cells[r, tMarketplace].Text));
+                int tRegion = Column(tOrders, 2, "課税している国");
+                Assert.Equal(new[] { "", "TR", "TR", "", "TR" }, new[] { 5, 6, 7, 8, 9 }.Select(r => tOrders.Cells[r, tRegion].Text));
+                int tTax = Column(tOrders, 3, "税金のタイプ");
+                Assert.Equal(new[] { "VKN", "31", "TCKN", "32" }, Enumerable.Range(tTax, 4).Select(c => tOrders.Cells[7, c].Text));
+                Assert.Equal(new[] { "VKN", "51", "", "" }, Enumerable.Range(tTax, 4).Select(c => tOrders.Cells[9, c].Text));
+                int tLevel = Column(tOrders, 1, "TFM輸送") - 1;
+                Assert.All(new[] { 5, 6, 7, 8, 9 }, r => Assert.Equal("Standard", tOrders.Cells[r, tLevel].Text));
+                Assert.Equal(ExcelBorderStyle.Medium, tOrders.Cells[10, Column(tOrders, 1, "出荷予定日の設定")].Style.Border.Top.Style);
 
                 var tItems = tPackage.Workbook.Worksheets["P1"];
                 int tPromotion = Column(tItems, 1, "プロモーション");
