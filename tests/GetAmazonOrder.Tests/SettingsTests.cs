@@ -8,13 +8,16 @@ using Xunit;
 namespace GetAmazonOrder.Tests
 {
     /// <summary>
-    /// Each test starts without a settings file and leaves none behind.
+    /// Each test starts as a first run, without the settings folder, and leaves no settings file behind.
     /// </summary>
     public class SettingsTests : IDisposable
     {
         public SettingsTests()
         {
-            File.Delete(FormRunner.SettingsPath);
+            if (Directory.Exists(Path.GetDirectoryName(FormRunner.SettingsPath)))
+            {
+                Directory.Delete(Path.GetDirectoryName(FormRunner.SettingsPath), true);
+            }
         }
 
         public void Dispose()
