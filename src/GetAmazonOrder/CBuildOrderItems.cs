@@ -178,7 +178,7 @@ namespace GetAmazonOrder
                     }
 
                     //HyperLinkをつける
-                    tUri = new Uri(String.Format("#'{0}'!A{1}", "オーダー情報", OrderRow), UriKind.Relative);
+                    tUri = new Uri(String.Format("#'{0}'!A{1}", CBuildOrders.ODR_SHEET_NAME, OrderRow), UriKind.Relative);
                     tSheet.Cells[COrderItemInf.HEAD_ROW_POS, 1].Hyperlink = tUri;
                     // Links column A of the summary row to cell A1 of this order's sheet, so the
                     // two sheets point at each other.
@@ -316,7 +316,7 @@ namespace GetAmazonOrder
                 // Skips the 29 fixed columns written on the first call: 7 single columns, 3 for
                 // points, 1 for product info, and 9 pairs. This count must match the block below,
                 // or the promotion columns land in the wrong place.
-                tColPos += 29;
+                tColPos += (int)EnumOrderItem.PromotionIds;
             }
             else
             {

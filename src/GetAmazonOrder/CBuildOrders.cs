@@ -482,7 +482,7 @@ namespace GetAmazonOrder
             if (pOrderInf.IsCreateHead)
             {
                 //基本項目部
-                keepColPos = keepColPos + 25;
+                keepColPos = keepColPos + (int)EnumOrder.PaymentExecutionDetail;
             }
             else
             {
