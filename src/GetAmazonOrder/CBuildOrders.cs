@@ -555,8 +555,6 @@ namespace GetAmazonOrder
             }
 
             //PaymentExecutionDetail
-            List<PaymentExecutionDetailItem> pOrderPaymentExecutionDetails = pOrder.PaymentExecutionDetail;
-
 
             // PaymentExecutionDetail and PaymentMethodDetails are read with .Count and never
             // null-checked, so the model must supply empty lists.
@@ -565,7 +563,7 @@ namespace GetAmazonOrder
             {
                 keepColPos = keepColPos + 3 * pOrderInf.Nums_PaymentExecutionDetail;
             }
-            if (pOrderPaymentExecutionDetails.Count > 0)
+            if (pOrder.PaymentExecutionDetail.Count > 0)
             {
 
                 // Columns grow only when this order has more entries than any earlier order.
@@ -636,14 +634,12 @@ namespace GetAmazonOrder
 
 
             //PaymentMethodDetails
-            List<String> pPaymentMethodDetails = pOrder.PaymentMethodDetails;
-
             // An order that adds no method details steps over the header's existing columns.
             if (pOrder.PaymentMethodDetails.Count <= pOrderInf.Nums_PaymentMethodDetails)
             {
                 keepColPos = keepColPos + pOrderInf.Nums_PaymentMethodDetails;
             }
-            if (pPaymentMethodDetails.Count > 0)  //請求書発行処理時に入ってくる可能性があり、その際にエラーが発生する為、チェックを入れる
+            if (pOrder.PaymentMethodDetails.Count > 0)  //請求書発行処理時に入ってくる可能性があり、その際にエラーが発生する為、チェックを入れる
             {
                 if (pOrder.PaymentMethodDetails.Count > pOrderInf.Nums_PaymentMethodDetails)
                 {
@@ -992,9 +988,7 @@ namespace GetAmazonOrder
 
 
             //ShippingAddress
-            Address pOrderShippingAddress = pOrder.ShippingAddress;
-
-            if (!ObjIsNull(pOrderShippingAddress))
+            if (!ObjIsNull(pOrder.ShippingAddress))
             {
                 pSheet.Cells[r, c++].Value = pOrder.ShippingAddress.Name;
                 pSheet.Cells[r, c++].Value = pOrder.ShippingAddress.AddressLine1;
@@ -1017,11 +1011,10 @@ namespace GetAmazonOrder
             }
 
 
-            Money pOrderMoney = pOrder.OrderTotal;
             //OrderTotal　'通貨コード  金額
-            pSheet.Cells[r, c++].Value = ObjIsNull(pOrderMoney) ? "" : pOrder.OrderTotal.CurrencyCode;
+            pSheet.Cells[r, c++].Value = ObjIsNull(pOrder.OrderTotal) ? "" : pOrder.OrderTotal.CurrencyCode;
             pSheet.Cells[r, c].Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
-            pSheet.Cells[r, c++].Value = ObjIsNull(pOrderMoney) ? "" : pOrder.OrderTotal.Amount;
+            pSheet.Cells[r, c++].Value = ObjIsNull(pOrder.OrderTotal) ? "" : pOrder.OrderTotal.Amount;
 
 
             //NumberOfItemsShipped
@@ -1034,8 +1027,7 @@ namespace GetAmazonOrder
 
 
             //PaymentExecutionDetail　'通貨コード,金額,支払方法
-            List<PaymentExecutionDetailItem> pOrderPaymentExecutionDetails = pOrder.PaymentExecutionDetail;
-            if (pOrderPaymentExecutionDetails.Count > 0)
+            if (pOrder.PaymentExecutionDetail.Count > 0)
             {
                 for (int i = 0; i < pOrder.PaymentExecutionDetail.Count; i++)
                 {
@@ -1052,10 +1044,7 @@ namespace GetAmazonOrder
             pSheet.Cells[r, c++].Value = pOrder.PaymentMethod;
 
             //PaymentMethodDetails  'リスト(動的)
-            List<String> pPaymentMethodDetails = pOrder.PaymentMethodDetails;
-
-
-            if (pPaymentMethodDetails.Count > 0)
+            if (pOrder.PaymentMethodDetails.Count > 0)
             {
                 for (int i = 0; i < pOrder.PaymentMethodDetails.Count; i++)
                 {
@@ -1091,8 +1080,7 @@ namespace GetAmazonOrder
 
 
 
-            BuyerTaxInfo pOrderBuyerTaxInfo = pOrder.BuyerTaxInfo;
-            if (pOrderBuyerTaxInfo != null)
+            if (pOrder.BuyerTaxInfo != null)
             {
                 pSheet.Cells[r, c++].Value = pOrder.BuyerTaxInfo.CompanyLegalName;
                 pSheet.Cells[r, c++].Value = pOrder.BuyerTaxInfo.TaxingRegion;
@@ -1284,9 +1272,7 @@ namespace GetAmazonOrder
 	
             // Reached only for an unmatched marketplace index; the default DateTime is year 1,
             // midnight.
-            DateTime retDateTime = new DateTime();
-
-            return retDateTime;
+            return new DateTime();
         }   
 
     }

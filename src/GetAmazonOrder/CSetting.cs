@@ -51,8 +51,6 @@ namespace GetAmazonOrder
             // Read as UTF-8 without a BOM, which matches what Save writes.
             using (StreamReader fileStream = new StreamReader(SettingFilePath, new UTF8Encoding(false)))
             {
-                XmlReaderSettings settings = new XmlReaderSettings();
-
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<XMLObject>));
 
                 Settings = (List<XMLObject>)xmlSerializer.Deserialize(fileStream);
