@@ -307,7 +307,7 @@ namespace GetAmazonOrder
         {
             int tColPos = 1;
             int tStartColPos = 0;
-            int tEndColPos = 0;
+            int tSubStartColPos = 0;
             int tRow;
 
             //初回は固定項目部分を作る。
@@ -342,7 +342,7 @@ namespace GetAmazonOrder
                 pSheet.Cells[COrderItemInf.HEAD_ROW_POS, tColPos].Value = "Amazon ポイント";
                 pSheet.Cells[COrderItemInf.HEAD_ROW_POS + 1, tColPos].Value = "ポイント数";
                 pSheet.Cells[COrderItemInf.HEAD_ROW_POS + 1, tColPos, COrderItemInf.HEAD_ROW_POS + 2, tColPos++].Merge = true;
-                tEndColPos = tColPos;
+                tSubStartColPos = tColPos;
 
                 pSheet.Cells[COrderItemInf.HEAD_ROW_POS + 1, tColPos].Value = "ポイント金額";
                 pSheet.Cells[COrderItemInf.HEAD_ROW_POS + 2, tColPos++].Value = "通貨コード";
@@ -350,7 +350,7 @@ namespace GetAmazonOrder
 
                 // Merges the second-level heading for the currency and amount columns. The merge
                 // at the next step spans all three points columns on the top row.
-                pSheet.Cells[COrderItemInf.HEAD_ROW_POS + 1, tEndColPos, COrderItemInf.HEAD_ROW_POS + 1, tColPos - 1].Merge = true;
+                pSheet.Cells[COrderItemInf.HEAD_ROW_POS + 1, tSubStartColPos, COrderItemInf.HEAD_ROW_POS + 1, tColPos - 1].Merge = true;
                 pSheet.Cells[COrderItemInf.HEAD_ROW_POS + 0, tStartColPos, COrderItemInf.HEAD_ROW_POS + 0, tColPos - 1].Merge = true;
 
                 //商品情報

@@ -131,7 +131,7 @@ namespace GetAmazonOrder
                         }
 
                         // 次ページのオーダー取得
-                        String nextToken1 = result.NextToken;
+                        String nextToken = result.NextToken;
                         bool nextTokenRequired = result.IsSetNextToken();
                         while (nextTokenRequired)
                         {
@@ -145,7 +145,7 @@ namespace GetAmazonOrder
                             // page is never skipped or fetched twice.
                             while (true) //トークン発行時の待ち時間処理
                             {
-                                AWSresponce r = InvokeListOrdersByNextToken(pSearchCondition, nextToken1);
+                                AWSresponce r = InvokeListOrdersByNextToken(pSearchCondition, nextToken);
                                 if (r == AWSresponce.NormalEnd)
                                 {
                                     break;
@@ -167,17 +167,17 @@ namespace GetAmazonOrder
                                     if (nextResult.IsSetOrders())
                                     {
                                         DebugWriter.WriteLine("Next List Orders Loop Start");
-                                        foreach (Order o1 in nextResult.Orders)
+                                        foreach (Order o in nextResult.Orders)
                                         {
                                             //ヘッダ部出力
-                                            ExcelHeadRowOutput(sheet, _COrderInf, o1);
+                                            ExcelHeadRowOutput(sheet, _COrderInf, o);
                                             //明細部出力
-                                            ExcelDetailRowOutput(sheet, i, o1);
+                                            ExcelDetailRowOutput(sheet, i, o);
                                             i++;
                                         }
                                     }
                                     // set the token if additional request necessary
-                                    nextToken1 = nextResult.NextToken;
+                                    nextToken = nextResult.NextToken;
                                     nextTokenRequired = nextResult.IsSetNextToken();
                                 }
                             }
@@ -476,7 +476,7 @@ namespace GetAmazonOrder
             int firstColPos = 1;   // 最初列
             int keepColPos = 1;    // 退避列
             int unitStartColPos = 0;
-            int unitEndColPos = 0;
+            int pairStartColPos = 0;
 
             //ヘッダ部作成制御フラグを絡ませる
             if (pOrderInf.IsCreateHead)
@@ -672,7 +672,7 @@ namespace GetAmazonOrder
             }
 
 
-            bool tmpTax = false;
+            bool taxHeadWritten = false;
 
 
             //以上が終了したら通常フィールドを出力
@@ -732,7 +732,7 @@ namespace GetAmazonOrder
                 // already stand there; later ones rewrite them at the current position.
                 if (pOrderBuyerTaxInfo.TaxClassifications.Count > pOrderInf.Nums_TaxClassifications)
                 {
-                    tmpTax = true;
+                    taxHeadWritten = true;
 
 
 
@@ -770,7 +770,7 @@ namespace GetAmazonOrder
                             pSheet.InsertColumn(keepColPos, 2);
 
 
-                            unitEndColPos = keepColPos;
+                            pairStartColPos = keepColPos;
 
 
                             pSheet.Cells[2, keepColPos].Value = "リスト" + (i + 1).ToString();
@@ -783,7 +783,7 @@ namespace GetAmazonOrder
                             pSheet.Cells[3, keepColPos, 4, keepColPos++].Merge = true;
 
 
-                            pSheet.Cells[2, unitEndColPos, 2, keepColPos - 1].Merge = true;
+                            pSheet.Cells[2, pairStartColPos, 2, keepColPos - 1].Merge = true;
                         }
                     }
 
@@ -800,7 +800,7 @@ namespace GetAmazonOrder
                 }
             }
 
-            if (tmpTax)
+            if (taxHeadWritten)
             {
                 pSheet.Cells[1, unitStartColPos, 1, keepColPos - 1].Merge = true;
             }
@@ -840,7 +840,7 @@ namespace GetAmazonOrder
 
 
 
-                unitEndColPos = keepColPos;
+                pairStartColPos = keepColPos;
 
 
 
@@ -850,10 +850,10 @@ namespace GetAmazonOrder
                 pSheet.Cells[2, keepColPos].Value = "終了日";
                 pSheet.Cells[2, keepColPos, 4, keepColPos++].Merge = true;
 
-                pSheet.Cells[1, unitEndColPos, 1, keepColPos - 1].Merge = true;
+                pSheet.Cells[1, pairStartColPos, 1, keepColPos - 1].Merge = true;
 
 
-                unitEndColPos = keepColPos;
+                pairStartColPos = keepColPos;
 
 
 
@@ -863,7 +863,7 @@ namespace GetAmazonOrder
                 pSheet.Cells[2, keepColPos].Value = "終了日";
                 pSheet.Cells[2, keepColPos, 4, keepColPos++].Merge = true;
 
-                pSheet.Cells[1, unitEndColPos, 1, keepColPos - 1].Merge = true;
+                pSheet.Cells[1, pairStartColPos, 1, keepColPos - 1].Merge = true;
 
 
 
